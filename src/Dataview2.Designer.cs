@@ -82,6 +82,10 @@ namespace AD53xxModule
                 this.adapter.UpdateCommand = builder.GetUpdateCommand();
                 this.adapter.DeleteCommand = builder.GetDeleteCommand();
                 this.adapter.Fill(this.dataTable1);
+                // Mono's DataGridView throws when a source is bound, or the grid's handle made,
+                // while a cell-based AutoSizeColumnsMode is on; Dataview2_Shown sets it back.
+                this.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+                base.Shown += new EventHandler(this.Dataview2_Shown);
                 this.dataGridView1.DataSource = this.dataTable1;
                 this.dataGridView1.Columns[0].ReadOnly = true;
                 IEnumerator enumerator = this.dataGridView1.Columns.GetEnumerator();
@@ -113,6 +117,11 @@ namespace AD53xxModule
                     base.Dispose(true);
                 }
             }
+        }
+
+        private void Dataview2_Shown(object sender, EventArgs e)
+        {
+            this.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
         }
 
         private void Exit_Click(object sender, EventArgs e)
