@@ -106,8 +106,8 @@ namespace AD53xxModule
                     }
                     num3++;
                 }
-                this.dataTable1.AcceptChanges();
                 this.adapter.Update(this.dataTable1);
+                this.dataTable1.AcceptChanges();
                 flag = true;
             }
             finally
