@@ -93,18 +93,20 @@ namespace AD53xxModule.Tests
 
 	public class Dataview2Tests : FormsTest
 	{
+		/// <summary>The numbering is written back, so that a later save finds each record.</summary>
 		[Fact]
 		public void RecordsAreNumberedFromZero()
 		{
 			Execute("INSERT INTO DataHD820 VALUES (?, ?, ?, ?)", 7, "2026-12-01 10:00", "3号机组", 90.0);
 			Dataview2 form = new Dataview2();
-			Click(form, "mSave");
+			form.Show();
 			Assert.Equal(3, form.dataTable1.Rows.Count);
 			for (int i = 0; i < 3; i++)
 			{
 				Assert.Equal(i, form.dataGridView1.Rows[i].Cells[0].Value);
 			}
 			Assert.Equal("3号机组", form.dataGridView1.Rows[2].Cells[2].Value);
+			Assert.Equal(2, Records().Rows[2][0]);
 		}
 
 		[Fact]
