@@ -14,7 +14,13 @@ typedef short (*ColAttribute)(void *, unsigned short, unsigned short, void *, sh
 
 static void *Next(const char *name)
 {
-    return dlsym(dlopen(SQLITE_DRIVER, RTLD_NOW), name);
+    static void *driver;
+
+    if (driver == NULL)
+    {
+        driver = dlopen(SQLITE_DRIVER, RTLD_NOW);
+    }
+    return dlsym(driver, name);
 }
 
 short SQLDriverConnect(void *dbc, void *window, char *in, short inLength, char *out, short outMax,
