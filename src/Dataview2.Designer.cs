@@ -83,16 +83,11 @@ namespace AD53xxModule
                 this.adapter.DeleteCommand = builder.GetDeleteCommand();
                 this.adapter.Fill(this.dataTable1);
                 // Mono's DataGridView throws when a source is bound, or the grid's handle made,
-                // while a cell-based AutoSizeColumnsMode is on; Dataview2_Shown sets it back.
+                // while a cell-based AutoSizeColumnsMode is on, and makes its columns anew when the
+                // form is first shown; Dataview2_Shown sets the columns up.
                 this.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
                 base.Shown += new EventHandler(this.Dataview2_Shown);
                 this.dataGridView1.DataSource = this.dataTable1;
-                this.dataGridView1.Columns[0].ReadOnly = true;
-                IEnumerator enumerator = this.dataGridView1.Columns.GetEnumerator();
-                while (enumerator.MoveNext())
-                {
-                    ((DataGridViewColumn) enumerator.Current).SortMode = DataGridViewColumnSortMode.NotSortable;
-                }
                 int num2 = 0;
                 int num3 = 0;
                 IEnumerator enumerator2 = this.dataTable1.Rows.GetEnumerator();
@@ -121,6 +116,12 @@ namespace AD53xxModule
 
         private void Dataview2_Shown(object sender, EventArgs e)
         {
+            this.dataGridView1.Columns[0].ReadOnly = true;
+            IEnumerator enumerator = this.dataGridView1.Columns.GetEnumerator();
+            while (enumerator.MoveNext())
+            {
+                ((DataGridViewColumn) enumerator.Current).SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
             this.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
         }
 
