@@ -18,6 +18,7 @@ namespace AD53xxModule
     {
         public DataGridView dataGridView1;
         public DataTable dataTable1;
+        private BindingSource bindingSource1;
         public OdbcDataAdapter adapter;
         public messageWnd messageWnd1;
         private Button Exit;
@@ -87,7 +88,10 @@ namespace AD53xxModule
                 // form is first shown; Dataview2_Shown sets the columns up.
                 this.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
                 base.Shown += new EventHandler(this.Dataview2_Shown);
-                this.dataGridView1.DataSource = this.dataTable1;
+                this.bindingSource1 = new BindingSource(this.dataTable1, null);
+                this.dataGridView1.DataSource = this.bindingSource1;
+                this.dataGridView1.RowEnter += new DataGridViewCellEventHandler(this.dataGridView1_RowEnter);
+                this.dataGridView1.CellBeginEdit += new DataGridViewCellCancelEventHandler(this.dataGridView1_CellBeginEdit);
                 int num2 = 0;
                 int num3 = 0;
                 IEnumerator enumerator2 = this.dataTable1.Rows.GetEnumerator();
@@ -123,6 +127,40 @@ namespace AD53xxModule
                 ((DataGridViewColumn) enumerator.Current).SortMode = DataGridViewColumnSortMode.NotSortable;
             }
             this.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+        }
+
+        // Mono's DataGridView adds a record to the binding on entering the new row and, on leaving
+        // it, removes a row it no longer holds, and throws. So the binding takes no new record while
+        // the grid enters the new row, and the first edit there adds the record as 添加一个记录 does.
+        private void dataGridView1_RowEnter(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex == this.dataGridView1.NewRowIndex)
+            {
+                this.setAllowNew(false);
+                base.BeginInvoke(new MethodInvoker(delegate { this.setAllowNew(true); }));
+                if (this.dataGridView1.CurrentCellAddress.Y != e.RowIndex)
+                {
+                    this.dataGridView1.CurrentCell = this.dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                }
+            }
+        }
+
+        private void setAllowNew(bool allowNew)
+        {
+            this.bindingSource1.RaiseListChangedEvents = false;
+            this.bindingSource1.AllowNew = allowNew;
+            this.bindingSource1.RaiseListChangedEvents = true;
+        }
+
+        private void dataGridView1_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            if (e.RowIndex == this.dataGridView1.NewRowIndex)
+            {
+                e.Cancel = true;
+                this.mAdd_Click(sender, e);
+                this.dataGridView1.CurrentCell = this.dataGridView1.Rows[this.dataGridView1.NewRowIndex - 1].Cells[e.ColumnIndex];
+                this.dataGridView1.BeginEdit(true);
+            }
         }
 
         private void Exit_Click(object sender, EventArgs e)

@@ -126,6 +126,41 @@ namespace AD53xxModule.Tests
 			Assert.False(records.Read());
 		}
 
+		/// <summary>
+		/// A record typed into the grid's new row, cell after cell, as an operator does; its read-only
+		/// ID cell takes no edit.
+		/// </summary>
+		[Fact]
+		public void RecordTypedIntoTheNewRowIsNumberedAndSaved()
+		{
+			Dataview2 form = new Dataview2();
+			form.Show();
+			Application.DoEvents();
+			DataGridView grid = form.dataGridView1;
+			grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
+			Application.DoEvents();
+			Assert.False(grid.BeginEdit(true));
+			Assert.Equal(2, form.dataTable1.Rows.Count);
+			grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[1];
+			TypeInCell(grid, "2026-12-03 08:00");
+			grid.CurrentCell = grid.Rows[grid.CurrentCell.RowIndex].Cells[2];
+			TypeInCell(grid, "3号机组");
+			grid.CurrentCell = grid.Rows[0].Cells[1];
+			Application.DoEvents();
+			object[] record = { 2, "2026-12-03 08:00", "3号机组", System.DBNull.Value };
+			Assert.Equal(3, form.dataTable1.Rows.Count);
+			Assert.Equal(record, form.dataTable1.Rows[2].ItemArray);
+			Click(form, "mSave");
+			Assert.Equal(record, Records().Rows[2].ItemArray);
+		}
+
+		private static void TypeInCell(DataGridView grid, string text)
+		{
+			Application.DoEvents();
+			grid.BeginEdit(true);
+			grid.EditingControl.Text = text;
+		}
+
 		[Fact]
 		public void PrintWritesTheHeaderAndRowsInGb2312()
 		{
