@@ -131,7 +131,8 @@ namespace AD53xxModule
 
         // Mono's DataGridView adds a record to the binding on entering the new row and, on leaving
         // it, removes a row it no longer holds, and throws. So the binding takes no new record while
-        // the grid enters the new row, and the first edit there adds the record as 添加一个记录 does.
+        // the grid enters the new row (where Mono can leave the current cell on the row above, so it
+        // is put back), and the first edit there adds the record as 添加一个记录 does.
         private void dataGridView1_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex == this.dataGridView1.NewRowIndex)
