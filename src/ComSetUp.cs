@@ -1285,16 +1285,16 @@ namespace AD53xxModule
             if (B)
             {
                 //  往显示界面填充数据
-                COMSelection0.SelectedIndex = COMSelection0.FindString(GenSets[0][4]);
-                COMSelection1.SelectedIndex = COMSelection1.FindString(GenSets[1][4]);
-                COMSelection2.SelectedIndex = COMSelection2.FindString(GenSets[2][4]);
-                COMSelection3.SelectedIndex = COMSelection3.FindString(GenSets[3][4]);
-                COMSelection4.SelectedIndex = COMSelection4.FindString(GenSets[4][4]);
-                COMSelection5.SelectedIndex = COMSelection5.FindString(GenSets[5][4]);
-                COMSelection6.SelectedIndex = COMSelection6.FindString(GenSets[6][4]);
-                COMSelection7.SelectedIndex = COMSelection7.FindString(GenSets[7][4]);
-                COMSelection8.SelectedIndex = COMSelection8.FindString(GenSets[8][4]);
-                COMSelection9.SelectedIndex = COMSelection9.FindString(GenSets[9][4]);
+                COMSelection0.Text = GenSets[0][4];
+                COMSelection1.Text = GenSets[1][4];
+                COMSelection2.Text = GenSets[2][4];
+                COMSelection3.Text = GenSets[3][4];
+                COMSelection4.Text = GenSets[4][4];
+                COMSelection5.Text = GenSets[5][4];
+                COMSelection6.Text = GenSets[6][4];
+                COMSelection7.Text = GenSets[7][4];
+                COMSelection8.Text = GenSets[8][4];
+                COMSelection9.Text = GenSets[9][4];
 
                 //  机组型号
                 GenSetModel01.Text = GenSets[0][0];
@@ -1341,7 +1341,7 @@ namespace AD53xxModule
                 GenSetAddr09.Text = GenSets[8][3];
                 GenSetAddr10.Text = GenSets[9][3];
                 //  波特率
-                BaudSelection.SelectedIndex = BaudSelection.FindString(m_Baudrate);
+                BaudSelection.Text = m_Baudrate;
                 //  Modem模式
                 ModemMode.Checked = m_ModemMode;
                 TeleNumber.Text = m_TeleNumber;
@@ -1399,20 +1399,20 @@ namespace AD53xxModule
                 GenSets[9][3] = GenSetAddr10.Text;
 
                 //  串口选择
-                GenSets[0][4] = COMSelection0.SelectedItem.ToString();
-                GenSets[1][4] = COMSelection1.SelectedItem.ToString();
-                GenSets[2][4] = COMSelection2.SelectedItem.ToString();
-                GenSets[3][4] = COMSelection3.SelectedItem.ToString();
-                GenSets[4][4] = COMSelection4.SelectedItem.ToString();
-                GenSets[5][4] = COMSelection5.SelectedItem.ToString();
-                GenSets[6][4] = COMSelection6.SelectedItem.ToString();
-                GenSets[7][4] = COMSelection7.SelectedItem.ToString();
-                GenSets[8][4] = COMSelection8.SelectedItem.ToString();
-                GenSets[9][4] = COMSelection9.SelectedItem.ToString();
+                GenSets[0][4] = COMSelection0.Text;
+                GenSets[1][4] = COMSelection1.Text;
+                GenSets[2][4] = COMSelection2.Text;
+                GenSets[3][4] = COMSelection3.Text;
+                GenSets[4][4] = COMSelection4.Text;
+                GenSets[5][4] = COMSelection5.Text;
+                GenSets[6][4] = COMSelection6.Text;
+                GenSets[7][4] = COMSelection7.Text;
+                GenSets[8][4] = COMSelection8.Text;
+                GenSets[9][4] = COMSelection9.Text;
 
 
                 //  波特率
-                m_Baudrate = BaudSelection.SelectedItem.ToString();
+                m_Baudrate = BaudSelection.Text;
 
                 //  Modem模式
                 m_ModemMode = ModemMode.Checked;

@@ -30,6 +30,7 @@ namespace AD53xxModule.Tests
 			Control<TextBox>(form, "GenSetID10").Text = "备用机组";
 			Control<TextBox>(form, "GenSetAddr10").Text = "99";
 			Control<ComboBox>(form, "COMSelection9").SelectedIndex = 0;
+			Control<ComboBox>(form, "COMSelection8").Text = "COM37";
 			Control<ComboBox>(form, "BaudSelection").SelectedIndex = 2;
 			Control<CheckBox>(form, "ModemMode").Checked = true;
 			Control<TextBox>(form, "TeleNumber").Text = "12345";
@@ -40,6 +41,8 @@ namespace AD53xxModule.Tests
 			ComSetUp again = new ComSetUp();
 			Assert.Equal("新电站", again.m_Title);
 			Assert.Equal(new[] { "DKC275", "备用机组", "250", "99", "COM1" }, again.GenSets[9]);
+			Assert.Equal("COM37", again.GenSets[8][4]);
+			Assert.Equal("COM37", Control<ComboBox>(again, "COMSelection8").Text);
 			Assert.Equal("19200", again.m_Baudrate);
 			Assert.True(again.m_ModemMode);
 			Assert.Equal("12345", again.m_TeleNumber);
