@@ -160,18 +160,23 @@ namespace AD53xxModule
                     // The constructor reads the file from a path relative to the working
                     // directory. The OK handler uses the same relative path.
                     FileStream r = File.Open("ComSetUpData",FileMode.Open ) ;
+                    try
+                    {
+                        //  枚举全局变量
 
-                    //  枚举全局变量
-
-                    m_Baudrate = (string)binf.Deserialize(r);
-                    // The read order must match the write order exactly: baud rate, unit table,
-                    // modem flag, phone number, title. Each Deserialize call consumes one record,
-                    // so reordering either side breaks loading or throws a cast exception.
-                    GenSets = (string[][])binf.Deserialize(r);
-                    m_ModemMode = (bool)binf.Deserialize(r);
-                    m_TeleNumber = (string )binf.Deserialize(r);
-                    m_Title = (string)binf.Deserialize(r);
-                    r.Close();
+                        m_Baudrate = (string)binf.Deserialize(r);
+                        // The read order must match the write order exactly: baud rate, unit table,
+                        // modem flag, phone number, title. Each Deserialize call consumes one record,
+                        // so reordering either side breaks loading or throws a cast exception.
+                        GenSets = (string[][])binf.Deserialize(r);
+                        m_ModemMode = (bool)binf.Deserialize(r);
+                        m_TeleNumber = (string )binf.Deserialize(r);
+                        m_Title = (string)binf.Deserialize(r);
+                    }
+                    finally
+                    {
+                        r.Close();
+                    }
                 }
                 else
                 {
