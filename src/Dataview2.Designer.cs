@@ -458,39 +458,51 @@ namespace AD53xxModule
             int num4;
             int num5;
             StreamWriter writer = new StreamWriter(System.Windows.Forms.Application.StartupPath + @"\运行记录表01.xls", false, Encoding.GetEncoding("gb2312"));
-            StringBuilder builder = new StringBuilder();
-            int index = 0;
-            int num3 = this.dataTable1.Columns.Count - 1;
-            while (index <= num3)
+            try
             {
-                builder.Append(this.dataTable1.Columns[index].ColumnName + '\t');
-                index++;
-            }
-            builder.Append(Environment.NewLine);
-            int num = 0;
-            int num2 = this.dataTable1.Rows.Count - 1;
-            while (true)
-            {
-                if (num > num2)
+                StringBuilder builder = new StringBuilder();
+                int index = 0;
+                int num3 = this.dataTable1.Columns.Count - 1;
+                while (index <= num3)
                 {
-                    writer.Write(builder.ToString());
-                    writer.Flush();
-                    writer.Close();
-                    return;
+                    builder.Append(this.dataTable1.Columns[index].ColumnName + '\t');
+                    index++;
                 }
-                num4 = 0;
-                num5 = this.dataTable1.Columns.Count - 1;
+                builder.Append(Environment.NewLine);
+                int num = 0;
+                int num2 = this.dataTable1.Rows.Count - 1;
                 while (true)
                 {
-                    if (num4 > num5)
+                    if (num > num2)
                     {
-                        builder.Append(Environment.NewLine);
-                        num++;
-                        break;
+                        writer.Write(builder.ToString());
+                        writer.Flush();
+                        return;
                     }
-                    builder.Append(this.dataTable1.Rows[num][num4].ToString() + '\t');
-                    num4++;
+                    num4 = 0;
+                    num5 = this.dataTable1.Columns.Count - 1;
+                    // A row deleted and not yet saved is no longer shown, and is not printed.
+                    if (this.dataTable1.Rows[num].RowState == DataRowState.Deleted)
+                    {
+                        num++;
+                        continue;
+                    }
+                    while (true)
+                    {
+                        if (num4 > num5)
+                        {
+                            builder.Append(Environment.NewLine);
+                            num++;
+                            break;
+                        }
+                        builder.Append(this.dataTable1.Rows[num][num4].ToString() + '\t');
+                        num4++;
+                    }
                 }
+            }
+            finally
+            {
+                writer.Close();
             }
         }
     }

@@ -173,6 +173,12 @@ namespace AD53xxModule.Tests
 				"ID\t记录时间\t机组编号\t有功功率\t",
 				"0\t2026-12-01 08:00\t1号机组\t200.5\t",
 				"1\t2026-12-01 09:00\t2号机组\t180\t" }, File.ReadAllLines(PrintFile, Encoding.GetEncoding("gb2312")));
+
+			form.dataTable1.Rows[0].Delete();
+			Click(form, "printRecords");
+			Assert.Equal(new[] {
+				"ID\t记录时间\t机组编号\t有功功率\t",
+				"1\t2026-12-01 09:00\t2号机组\t180\t" }, File.ReadAllLines(PrintFile, Encoding.GetEncoding("gb2312")));
 		}
 
 		[Fact]
