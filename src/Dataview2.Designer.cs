@@ -444,7 +444,7 @@ namespace AD53xxModule
             }
             else
             {
-                this.messageWnd1.Hide();
+                this.messageWnd1.Activate();
             }
         }
 
