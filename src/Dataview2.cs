@@ -1,16 +1,11 @@
 namespace AD53xxModule
 {
-    using Microsoft.VisualBasic.CompilerServices;
     using System;
-    using System.Collections;
     using System.ComponentModel;
     using System.Data;
     using System.Data.Odbc;
     using System.Drawing;
     using System.IO;
-    using System.Runtime.CompilerServices;
-    using System.Runtime.ExceptionServices;
-    using System.Runtime.InteropServices;
     using System.Text;
     using System.Windows.Forms;
 
@@ -35,11 +30,10 @@ namespace AD53xxModule
 
         public Dataview2()
         {
-            this.saveRecordsTimer = 0xe10;
-            bool flag = false;
+            this.saveRecordsTimer = 3600;
+            bool constructed = false;
             try
             {
-                string pathName;
                 this.InitializeComponent();
                 this.m_autoReTime = "30";
                 if (File.Exists("AutoReTime"))
@@ -59,25 +53,24 @@ namespace AD53xxModule
                 this.saveRecordsTimer = int.Parse(this.m_autoReTime) * 60;
                 if (this.saveRecordsTimer < 60)
                 {
-                    this.saveRecordsTimer = 0x3c;
+                    this.saveRecordsTimer = 60;
                 }
-                else if (this.saveRecordsTimer > 0x7080)
+                else if (this.saveRecordsTimer > 28800)
                 {
-                    this.saveRecordsTimer = 0x7080;
+                    this.saveRecordsTimer = 28800;
                 }
-                this.m_autoReTime = Conversions.ToString((int) (this.saveRecordsTimer / 60));
+                this.m_autoReTime = (this.saveRecordsTimer / 60).ToString();
                 this.autoReTime.Text = this.m_autoReTime;
                 this.messageWnd1 = new messageWnd();
-                pathName = System.Windows.Forms.Application.StartupPath + @"\HD820dataVC2010.mdb";
-                string[] textArray1 = new string[] { @"Driver={Microsoft Access Driver (*.mdb)};DBQ=", pathName, "; DSN=''''; READONLY=FALSE;" };
-                string connectionString = string.Concat(textArray1);
+                string pathName = System.Windows.Forms.Application.StartupPath + @"\HD820dataVC2010.mdb";
+                string connectionString = @"Driver={Microsoft Access Driver (*.mdb)};DBQ=" + pathName + "; DSN=''''; READONLY=FALSE;";
                 this.dataTable1 = new DataTable();
                 OdbcConnection selectConnection = new OdbcConnection(connectionString);
                 this.adapter = new OdbcDataAdapter();
-                OdbcCommand command2 = new OdbcCommand();
-                command2.Connection = selectConnection;
-                command2.CommandText = "select * from DataHD820";
-                this.adapter.SelectCommand = command2;
+                OdbcCommand selectCommand = new OdbcCommand();
+                selectCommand.Connection = selectConnection;
+                selectCommand.CommandText = "select * from DataHD820";
+                this.adapter.SelectCommand = selectCommand;
                 OdbcCommandBuilder builder = new OdbcCommandBuilder(this.adapter);
                 this.adapter.InsertCommand = builder.GetInsertCommand();
                 this.adapter.UpdateCommand = builder.GetUpdateCommand();
@@ -92,26 +85,24 @@ namespace AD53xxModule
                 this.dataGridView1.DataSource = this.bindingSource1;
                 this.dataGridView1.RowEnter += new DataGridViewCellEventHandler(this.dataGridView1_RowEnter);
                 this.dataGridView1.CellBeginEdit += new DataGridViewCellCancelEventHandler(this.dataGridView1_CellBeginEdit);
-                int num2 = 0;
-                int num3 = 0;
-                IEnumerator enumerator2 = this.dataTable1.Rows.GetEnumerator();
-                while (enumerator2.MoveNext())
+                int number = 0;
+                int index = 0;
+                foreach (DataRow row in this.dataTable1.Rows)
                 {
-                    DataRow row = (DataRow) enumerator2.Current;
                     if ((row.RowState != DataRowState.Deleted) && (row.RowState != DataRowState.Detached))
                     {
-                        this.dataTable1.Rows[num3][0] = num2;
-                        num2++;
+                        this.dataTable1.Rows[index][0] = number;
+                        number++;
                     }
-                    num3++;
+                    index++;
                 }
                 this.adapter.Update(this.dataTable1);
                 this.dataTable1.AcceptChanges();
-                flag = true;
+                constructed = true;
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }
@@ -121,10 +112,9 @@ namespace AD53xxModule
         private void Dataview2_Shown(object sender, EventArgs e)
         {
             this.dataGridView1.Columns[0].ReadOnly = true;
-            IEnumerator enumerator = this.dataGridView1.Columns.GetEnumerator();
-            while (enumerator.MoveNext())
+            foreach (DataGridViewColumn column in this.dataGridView1.Columns)
             {
-                ((DataGridViewColumn) enumerator.Current).SortMode = DataGridViewColumnSortMode.NotSortable;
+                column.SortMode = DataGridViewColumnSortMode.NotSortable;
             }
             this.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
         }
@@ -171,49 +161,23 @@ namespace AD53xxModule
 
         private void mDelet_Click(object sender, EventArgs e)
         {
-            IEnumerator enumerator = this.dataGridView1.SelectedRows.GetEnumerator();
-            try
+            foreach (DataGridViewRow current in this.dataGridView1.SelectedRows)
             {
-                while (enumerator.MoveNext())
+                if (!current.IsNewRow)
                 {
-                    DataGridViewRow current = (DataGridViewRow) enumerator.Current;
-                    if (!current.IsNewRow)
-                    {
-                        this.dataGridView1.Rows.Remove(current);
-                    }
+                    this.dataGridView1.Rows.Remove(current);
                 }
             }
-            finally
+            int number = 0;
+            int index = 0;
+            foreach (DataRow row in this.dataTable1.Rows)
             {
-                IDisposable disposable = enumerator as IDisposable;
-                if (disposable != null)
+                if ((row.RowState != DataRowState.Deleted) && (row.RowState != DataRowState.Detached))
                 {
-                    disposable.Dispose();
+                    this.dataTable1.Rows[index][0] = number;
+                    number++;
                 }
-            }
-            int num = 0;
-            int num2 = 0;
-            IEnumerator enumerator2 = this.dataTable1.Rows.GetEnumerator();
-            try
-            {
-                while (enumerator2.MoveNext())
-                {
-                    DataRow row = (DataRow) enumerator2.Current;
-                    if ((row.RowState != DataRowState.Deleted) && (row.RowState != DataRowState.Detached))
-                    {
-                        this.dataTable1.Rows[num2][0] = num;
-                        num++;
-                    }
-                    num2++;
-                }
-            }
-            finally
-            {
-                IDisposable disposable2 = enumerator2 as IDisposable;
-                if (disposable2 != null)
-                {
-                    disposable2.Dispose();
-                }
+                index++;
             }
         }
 
@@ -352,54 +316,29 @@ namespace AD53xxModule
             base.PerformLayout();
         }
 
-        [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
-            if (disposing)
+            if (disposing && this.components != null)
             {
-                try
-                {
-                    if (this.components != null)
-                    {
-                        this.components.Dispose();
-                    }
-                    return;
-                }
-                finally
-                {
-                    base.Dispose(true);
-                }
+                this.components.Dispose();
             }
-            base.Dispose(false);
+            base.Dispose(disposing);
         }
 
         private void mAdd_Click(object sender, EventArgs e)
         {
             object[] values = new object[0];
             this.dataTable1.Rows.Add(values);
-            int num = 0;
-            int num2 = 0;
-            IEnumerator enumerator = this.dataTable1.Rows.GetEnumerator();
-            try
+            int number = 0;
+            int index = 0;
+            foreach (DataRow row in this.dataTable1.Rows)
             {
-                while (enumerator.MoveNext())
+                if ((row.RowState != DataRowState.Deleted) && (row.RowState != DataRowState.Detached))
                 {
-                    DataRow row = (DataRow) enumerator.Current;
-                    if ((row.RowState != DataRowState.Deleted) && (row.RowState != DataRowState.Detached))
-                    {
-                        this.dataTable1.Rows[num2][0] = num;
-                        num++;
-                    }
-                    num2++;
+                    this.dataTable1.Rows[index][0] = number;
+                    number++;
                 }
-            }
-            finally
-            {
-                IDisposable disposable = enumerator as IDisposable;
-                if (disposable != null)
-                {
-                    disposable.Dispose();
-                }
+                index++;
             }
         }
 
@@ -418,13 +357,13 @@ namespace AD53xxModule
             this.saveRecordsTimer = minutes * 60;
             if (this.saveRecordsTimer < 60)
             {
-                this.saveRecordsTimer = 0x3c;
+                this.saveRecordsTimer = 60;
             }
-            else if (this.saveRecordsTimer > 0x7080)
+            else if (this.saveRecordsTimer > 28800)
             {
-                this.saveRecordsTimer = 0x7080;
+                this.saveRecordsTimer = 28800;
             }
-            this.m_autoReTime = Conversions.ToString((int) (this.saveRecordsTimer / 60));
+            this.m_autoReTime = (this.saveRecordsTimer / 60).ToString();
             this.autoReTime.Text = this.m_autoReTime;
             Module1.m_CC = 0x83;
             if (File.Exists("AutoReTime"))
@@ -455,50 +394,30 @@ namespace AD53xxModule
 
         private void printRecords_Click(object sender, EventArgs e)
         {
-            int num4;
-            int num5;
             StreamWriter writer = new StreamWriter(System.Windows.Forms.Application.StartupPath + @"\运行记录表01.xls", false, Encoding.GetEncoding("gb2312"));
             try
             {
                 StringBuilder builder = new StringBuilder();
-                int index = 0;
-                int num3 = this.dataTable1.Columns.Count - 1;
-                while (index <= num3)
+                for (int index = 0; index < this.dataTable1.Columns.Count; index++)
                 {
                     builder.Append(this.dataTable1.Columns[index].ColumnName + '\t');
-                    index++;
                 }
                 builder.Append(Environment.NewLine);
-                int num = 0;
-                int num2 = this.dataTable1.Rows.Count - 1;
-                while (true)
+                for (int row = 0; row < this.dataTable1.Rows.Count; row++)
                 {
-                    if (num > num2)
-                    {
-                        writer.Write(builder.ToString());
-                        writer.Flush();
-                        return;
-                    }
-                    num4 = 0;
-                    num5 = this.dataTable1.Columns.Count - 1;
                     // A row deleted and not yet saved is no longer shown, and is not printed.
-                    if (this.dataTable1.Rows[num].RowState == DataRowState.Deleted)
+                    if (this.dataTable1.Rows[row].RowState == DataRowState.Deleted)
                     {
-                        num++;
                         continue;
                     }
-                    while (true)
+                    for (int column = 0; column < this.dataTable1.Columns.Count; column++)
                     {
-                        if (num4 > num5)
-                        {
-                            builder.Append(Environment.NewLine);
-                            num++;
-                            break;
-                        }
-                        builder.Append(this.dataTable1.Rows[num][num4].ToString() + '\t');
-                        num4++;
+                        builder.Append(this.dataTable1.Rows[row][column].ToString() + '\t');
                     }
+                    builder.Append(Environment.NewLine);
                 }
+                writer.Write(builder.ToString());
+                writer.Flush();
             }
             finally
             {

@@ -3,8 +3,6 @@ namespace AD53xxModule
     using System;
     using System.ComponentModel;
     using System.Drawing;
-    using System.Runtime.ExceptionServices;
-    using System.Runtime.InteropServices;
     using System.Windows.Forms;
 
     public class MessageWind2 : Form
@@ -18,15 +16,15 @@ namespace AD53xxModule
         public MessageWind2()
         {
             this.IsOK = false;
-            bool flag = false;
+            bool constructed = false;
             try
             {
                 this.InitializeComponent();
-                flag = true;
+                constructed = true;
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }
@@ -95,25 +93,13 @@ namespace AD53xxModule
             base.PerformLayout();
         }
 
-        [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
-            if (disposing)
+            if (disposing && this.components != null)
             {
-                try
-                {
-                    if (this.components != null)
-                    {
-                        this.components.Dispose();
-                    }
-                    return;
-                }
-                finally
-                {
-                    base.Dispose(true);
-                }
+                this.components.Dispose();
             }
-            base.Dispose(false);
+            base.Dispose(disposing);
         }
     }
 }
