@@ -11,16 +11,13 @@ namespace AD53xxModule
 		public AlarmsHistory()
 		{
 			this.InitializeComponent();
-			int num3 = 99;
-			do
+			for (int item = 99; item > 0; item--)
 			{
-				object[] values = new object[] { num3.ToString(), "  无故障  ", "  -----  " };
+				object[] values = new object[] { item.ToString(), "  无故障  ", "  -----  " };
 				// Inserting at index 0 while counting down from 99 leaves rows 1 to 99 in
 				// ascending order from the top.
 				this.AlarmsDataG.Rows.Insert(0, values);
-				num3--;
 			}
-			while (num3 > 0);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -43,61 +40,44 @@ namespace AD53xxModule
 			this.RunTime = new DataGridViewTextBoxColumn();
 			((ISupportInitialize)(this.AlarmsDataG)).BeginInit();
 			base.SuspendLayout();
-			Point point = new Point(467, 0x45);
-			this.OK.Location = point;
-			Padding padding = new Padding(4, 4, 4, 4);
-			this.OK.Margin = padding;
+			this.OK.Location = new Point(467, 0x45);
+			this.OK.Margin = new Padding(4, 4, 4, 4);
 			this.OK.Name = "OK";
-			Size size = new Size(0x67, 0x2c);
-			this.OK.Size = size;
+			this.OK.Size = new Size(0x67, 0x2c);
 			this.OK.TabIndex = 0;
 			this.OK.Text = "读出";
 			this.OK.UseVisualStyleBackColor = true;
 			this.OK.Click += new EventHandler(this.OK_Click);
 			this.Exit.DialogResult = DialogResult.Cancel;
-            point = new Point(467, 0xf4);
-			this.Exit.Location = point;
-			padding = new Padding(4, 4, 4, 4);
-			this.Exit.Margin = padding;
+			this.Exit.Location = new Point(467, 0xf4);
+			this.Exit.Margin = new Padding(4, 4, 4, 4);
 			this.Exit.Name = "Exit";
-			size = new Size(0x67, 0x2c);
-			this.Exit.Size = size;
+			this.Exit.Size = new Size(0x67, 0x2c);
 			this.Exit.TabIndex = 0;
 			this.Exit.Text = "退出";
 			this.Exit.UseVisualStyleBackColor = true;
 			this.Exit.Click += new EventHandler(this.Exit_Click);
-			Color color = Color.FromArgb(0xff, 0xff, 0xc0);
-			this.AlarmsDataG.BackgroundColor = color;
+			this.AlarmsDataG.BackgroundColor = Color.FromArgb(0xff, 0xff, 0xc0);
 			this.AlarmsDataG.ColumnHeadersHeight = 0x19;
-            DataGridViewColumn[] columns = new DataGridViewColumn[] { this.Items, this.Alarms, this.RunTime };
-			this.AlarmsDataG.Columns.AddRange(columns);
+			this.AlarmsDataG.Columns.AddRange(new DataGridViewColumn[] { this.Items, this.Alarms, this.RunTime });
 			style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-			color = Color.FromArgb(0xff, 0x80, 0);
-			style.BackColor = color;
-			Font font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
-			style.Font = font;
-			Color blue = Color.Blue;
-			style.ForeColor = blue;
-			Color highlight = SystemColors.Highlight;
-			style.SelectionBackColor = highlight;
-			Color highlightText = SystemColors.HighlightText;
-			style.SelectionForeColor = highlightText;
+			style.BackColor = Color.FromArgb(0xff, 0x80, 0);
+			style.Font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+			style.ForeColor = Color.Blue;
+			style.SelectionBackColor = SystemColors.Highlight;
+			style.SelectionForeColor = SystemColors.HighlightText;
 			style.WrapMode = DataGridViewTriState.False;
 			this.AlarmsDataG.DefaultCellStyle = style;
-			color = Color.FromArgb(0x80, 0x80, 0xff);
-			this.AlarmsDataG.GridColor = color;
-			point = new Point(0, 0);
-			this.AlarmsDataG.Location = point;
-			padding = new Padding(4, 4, 4, 4);
-			this.AlarmsDataG.Margin = padding;
+			this.AlarmsDataG.GridColor = Color.FromArgb(0x80, 0x80, 0xff);
+			this.AlarmsDataG.Location = new Point(0, 0);
+			this.AlarmsDataG.Margin = new Padding(4, 4, 4, 4);
 			this.AlarmsDataG.Name = "AlarmsDataG";
 			this.AlarmsDataG.RowHeadersVisible = false;
 			this.AlarmsDataG.RowHeadersWidth = 40;
 			this.AlarmsDataG.RowTemplate.Height = 0x17;
 			this.AlarmsDataG.RowTemplate.ReadOnly = true;
 			this.AlarmsDataG.ScrollBars = ScrollBars.Vertical;
-            size = new Size(0x183, 0x1cd);
-			this.AlarmsDataG.Size = size;
+			this.AlarmsDataG.Size = new Size(0x183, 0x1cd);
 			this.AlarmsDataG.TabIndex = 3;
 			this.Items.HeaderText = " 序号";
 			this.Items.MaxInputLength = 4;
@@ -114,21 +94,16 @@ namespace AD53xxModule
 			this.RunTime.Name = "RunTime";
 			this.RunTime.SortMode = DataGridViewColumnSortMode.NotSortable;
 			this.RunTime.Width = 140;
-			SizeF ef = new SizeF(10f, 20f);
-			base.AutoScaleDimensions = ef;
+			base.AutoScaleDimensions = new SizeF(10f, 20f);
 			this.AutoScaleMode = AutoScaleMode.Font;
-			color = Color.FromArgb(0xff, 0xc0, 0xc0);
-			this.BackColor = color;
-			size = new Size(0x28e, 0x1cb);
-			this.ClientSize = size;
+			this.BackColor = Color.FromArgb(0xff, 0xc0, 0xc0);
+			this.ClientSize = new Size(0x28e, 0x1cb);
 			this.ControlBox = false;
 			base.Controls.Add(this.AlarmsDataG);
 			base.Controls.Add(this.Exit);
 			base.Controls.Add(this.OK);
-			font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
-			this.Font = font;
-			padding = new Padding(4, 4, 4, 4);
-			this.Margin = padding;
+			this.Font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+			this.Margin = new Padding(4, 4, 4, 4);
 			base.Name = "AlarmsHistory";
 			this.Text = "故障历史查询";
 			((ISupportInitialize)(this.AlarmsDataG)).EndInit();

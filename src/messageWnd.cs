@@ -46,8 +46,7 @@ namespace AD53xxModule
 			this.label1.Size = new Size(0x6d, 20);
 			this.label1.TabIndex = 1;
 			this.label1.Text = "操作成功！";
-			SizeF ef = new SizeF(8f, 15f);
-			base.AutoScaleDimensions = ef;
+			base.AutoScaleDimensions = new SizeF(8f, 15f);
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.BackColor = Color.FromArgb(0xff, 0xc0, 0x80);
 			this.ClientSize = new Size(0x199, 0xe1);
