@@ -1242,14 +1242,14 @@ namespace AD53xxModule
 
         /// <summary>
         /// Hides the dialog first, then copies the control values into the public fields before
-        /// saving. Module1.m_Voke is set to 1 after the fields are updated.
+        /// saving. Module1.m_ComSetChanged is set to 1 after the fields are updated.
         /// </summary>
         private void COmSetUpOK_Click(object sender, EventArgs e)
         {
             BinaryFormatter binf = new BinaryFormatter();
             this.Hide();
             UpDateComSet(false);
-            Module1.m_Voke = 1;
+            Module1.m_ComSetChanged = 1;
 
             //  把新的数据存储到文件中，以便下次再用
             if (File.Exists("ComSetUpData"))
@@ -1280,14 +1280,14 @@ namespace AD53xxModule
         }
 
         /// <summary>
-        /// When B is true, values go from the fields to the controls. When B is false, values go
-        /// from the controls to the fields. The two branches must cover the same set of values so
-        /// that a cancel restores everything an OK would save.
+        /// When toControls is true, values go from the fields to the controls. When it is false,
+        /// values go from the controls to the fields. The two branches must cover the same set of
+        /// values so that a cancel restores everything an OK would save.
         /// </summary>
-        public void UpDateComSet(bool B)
+        public void UpDateComSet(bool toControls)
         {
 
-            if (B)
+            if (toControls)
             {
                 //  往显示界面填充数据
                 COMSelection0.Text = GenSets[0][4];

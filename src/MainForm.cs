@@ -120,10 +120,10 @@ namespace AD53xxModule
 
 		private void timer1_Tick(object sender, EventArgs e)
 		{
-			if (Module1.m_Voke == 1)
+			if (Module1.m_ComSetChanged == 1)
 			{
 				this.Text = this.comSetUp1.m_Title;
-				Module1.m_Voke = 0;
+				Module1.m_ComSetChanged = 0;
 			}
 			if (Module1.m_CC == 0x83)
 			{

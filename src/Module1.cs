@@ -16,7 +16,7 @@ namespace AD53xxModule
 		public static int m_CC;
 
 		/// <summary>1 once ComSetUp's 确定 has changed the settings.</summary>
-		public static int m_Voke;
+		public static int m_ComSetChanged;
 
 		/// <summary>The emergency-trip command, posted by 紧急跳闸 once it is confirmed.</summary>
 		public const int m_Trip = 0xf4;

@@ -27,7 +27,7 @@ namespace AD53xxModule.Tests
 			Directory.CreateDirectory(this.folder);
 			Environment.CurrentDirectory = this.folder;
 			Module1.m_CC = 0;
-			Module1.m_Voke = 0;
+			Module1.m_ComSetChanged = 0;
 			GenController.Sent.Clear();
 			GenController.Faults.Clear();
 			File.Delete(DataFile);

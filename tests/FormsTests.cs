@@ -36,7 +36,7 @@ namespace AD53xxModule.Tests
 			Control<TextBox>(form, "TeleNumber").Text = "12345";
 			Click(form, "COmSetUpOK");
 			Assert.False(form.Visible);
-			Assert.Equal(1, Module1.m_Voke);
+			Assert.Equal(1, Module1.m_ComSetChanged);
 
 			ComSetUp again = new ComSetUp();
 			Assert.Equal("新电站", again.m_Title);

@@ -59,7 +59,7 @@ namespace AD53xxModule.Tests
 			Click(settings, "COmSetUpOK");
 			Tick(main);
 			Assert.Equal("新电站", main.Text);
-			Assert.Equal(0, Module1.m_Voke);
+			Assert.Equal(0, Module1.m_ComSetChanged);
 		}
 
 		[Fact]
